@@ -200,6 +200,8 @@ namespace MicroFour.StrataFrame.UI.Windows.Forms
             {
                 type.GetMethod(method[0], parameterTypes).Invoke(businessObject, e.Parameters.Select((parameter, i) => Convert.ChangeType(parameter.Value, parameterTypes[i])).ToArray());
                 BeginUpdate();
+                // Deselecting first raises SelectedIndexChanged, as clearing a list with a selection does on Windows.
+                SelectedItems.Clear();
                 Items.Clear();
                 for (int row = 0; row < businessObject.Count; row++)
                 {

@@ -1,8 +1,8 @@
 -- The StrataFrameSample database in SQLite, for the business objects' tables and columns.
-CREATE TABLE Customers (cust_pk INTEGER PRIMARY KEY, cust_LastName NVARCHAR(50), cust_Address1 NVARCHAR(100), cust_City NVARCHAR(50));
-CREATE TABLE Orders (or_pk INTEGER PRIMARY KEY, or_cust_pk INTEGER, or_ponumber NVARCHAR(50), or_Created DATETIME);
-CREATE TABLE OrderItems (orit_pk INTEGER PRIMARY KEY, orit_or_pk INTEGER, orit_prod_pk INTEGER, orit_Quantity FLOAT, orit_Created DATETIME, orit_Version INTEGER);
-CREATE TABLE Products (prod_pk INTEGER PRIMARY KEY, prod_SKU VARCHAR(20), prod_Name NVARCHAR(100), prod_Desc NVARCHAR(1000), prod_Price DECIMAL, prod_Image BLOB, prod_IsActive BIT, prod_Created DATETIME, prod_Version INTEGER);
+CREATE TABLE Customers (cust_pk INTEGER PRIMARY KEY AUTOINCREMENT, cust_LastName NVARCHAR(50), cust_Address1 NVARCHAR(100), cust_City NVARCHAR(50));
+CREATE TABLE Orders (or_pk INTEGER PRIMARY KEY AUTOINCREMENT, or_cust_pk INTEGER, or_ponumber NVARCHAR(50), or_Created DATETIME);
+CREATE TABLE OrderItems (orit_pk INTEGER PRIMARY KEY AUTOINCREMENT, orit_or_pk INTEGER, orit_prod_pk INTEGER, orit_Quantity FLOAT, orit_Created DATETIME, orit_Version INTEGER);
+CREATE TABLE Products (prod_pk INTEGER PRIMARY KEY AUTOINCREMENT, prod_SKU VARCHAR(20), prod_Name NVARCHAR(100), prod_Desc NVARCHAR(1000), prod_Price DECIMAL, prod_Image BLOB, prod_IsActive BIT, prod_Created DATETIME, prod_Version INTEGER);
 
 INSERT INTO Customers VALUES (1, 'Abbott', '12 High Street', 'Leeds');
 INSERT INTO Customers VALUES (2, 'Baker', '3 Mill Lane', 'York');

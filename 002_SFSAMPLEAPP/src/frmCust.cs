@@ -97,7 +97,9 @@ namespace SF_SAMPLE_APP
 
         private void listView1_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            // Moves oR_BO1 to the selected order (each item's Tag holds its key), or empties it when
+            // none is selected, so that oR_BO1_Navigated lists that order's items.
+            oR_BO1.FillByPrimaryKey(listView1.SelectedItems.Count > 0 ? (int)listView1.SelectedItems[0].Tag : -999888777);
         }
     }
 }
