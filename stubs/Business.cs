@@ -82,10 +82,10 @@ namespace MicroFour.StrataFrame.Business
         }
 
         public int Count => _view.Count;
-        public int CurrentRowIndex { get; private set; } = -1;
+        internal int CurrentRowIndex { get; private set; } = -1;
         public DataRow CurrentRow => CurrentRowIndex < 0 ? null : _view[CurrentRowIndex].Row;
         /// <summary>True after Edit or New, until Save or Undo.</summary>
-        public bool IsEditing { get; private set; }
+        internal bool IsEditing { get; private set; }
 
         void IInitOnFormLoad.RaiseParentFormLoadingEvent() => ParentFormLoading?.Invoke();
 

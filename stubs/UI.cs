@@ -103,7 +103,7 @@ namespace MicroFour.StrataFrame.UI.Windows.Forms
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            if (_refreshing || ReadOnly || _businessObject == null || _businessObject.Count == 0)
+            if (_refreshing || ReadOnly || _businessObject.Count == 0)
                 return;
             try
             {
