@@ -185,32 +185,31 @@ namespace MicroFour.StrataFrame.Business
             using (DbTransaction transaction = connection.BeginTransaction())
             {
                 foreach (DataRow row in _table.Rows)
-                {
-                    DbCommand command = connection.CreateCommand();
-                    command.Transaction = transaction;
-                    if (row.RowState == DataRowState.Added)
+                    using (DbCommand command = connection.CreateCommand())
                     {
-                        command.CommandText = "INSERT INTO [" + TableName + "] (" + string.Join(", ", fields.Select(field => "[" + field + "]"))
-                            + ") VALUES (" + string.Join(", ", fields.Select(field => "@" + field)) + "); SELECT last_insert_rowid();";
-                        fields.ForEach(field => AddParameter(command, field, row[field]));
-                        row[key] = Convert.ChangeType(command.ExecuteScalar(), _table.Columns[key].DataType);
+                        command.Transaction = transaction;
+                        if (row.RowState == DataRowState.Added)
+                        {
+                            command.CommandText = "INSERT INTO [" + TableName + "] (" + string.Join(", ", fields.Select(field => "[" + field + "]"))
+                                + ") VALUES (" + string.Join(", ", fields.Select(field => "@" + field)) + "); SELECT last_insert_rowid();";
+                            fields.ForEach(field => AddParameter(command, field, row[field]));
+                            row[key] = Convert.ChangeType(command.ExecuteScalar(), _table.Columns[key].DataType);
+                        }
+                        else if (row.RowState == DataRowState.Modified)
+                        {
+                            command.CommandText = "UPDATE [" + TableName + "] SET " + string.Join(", ", fields.Select(field => "[" + field + "] = @" + field))
+                                + " WHERE [" + key + "] = @" + key;
+                            fields.ForEach(field => AddParameter(command, field, row[field]));
+                            AddParameter(command, key, row[key, DataRowVersion.Original]);
+                            command.ExecuteNonQuery();
+                        }
+                        else if (row.RowState == DataRowState.Deleted)
+                        {
+                            command.CommandText = "DELETE FROM [" + TableName + "] WHERE [" + key + "] = @" + key;
+                            AddParameter(command, key, row[key, DataRowVersion.Original]);
+                            command.ExecuteNonQuery();
+                        }
                     }
-                    else if (row.RowState == DataRowState.Modified)
-                    {
-                        command.CommandText = "UPDATE [" + TableName + "] SET " + string.Join(", ", fields.Select(field => "[" + field + "] = @" + field))
-                            + " WHERE [" + key + "] = @" + key;
-                        fields.ForEach(field => AddParameter(command, field, row[field]));
-                        AddParameter(command, key, row[key, DataRowVersion.Original]);
-                        command.ExecuteNonQuery();
-                    }
-                    else if (row.RowState == DataRowState.Deleted)
-                    {
-                        command.CommandText = "DELETE FROM [" + TableName + "] WHERE [" + key + "] = @" + key;
-                        AddParameter(command, key, row[key, DataRowVersion.Original]);
-                        command.ExecuteNonQuery();
-                    }
-                    command.Dispose();
-                }
                 transaction.Commit();
             }
             _table.AcceptChanges();
