@@ -32,15 +32,19 @@ namespace SFSample.Tests
             }
         }
 
+        /// <summary>How many other forms, such as message boxes, the timer of the last Drive closed.</summary>
+        public static int ClosedForms;
+
         /// <summary>Runs frmCust and, once it shows, the steps; a timer closes every other form that opens, such as message boxes.</summary>
         public static void Drive(Action<frmCust> steps)
         {
+            ClosedForms = 0;
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             frmCust form = new frmCust();
             Exception error = null;
             using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 })
             {
-                closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(open => open != form).ToList().ForEach(open => open.Close());
+                closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(open => open != form).ToList().ForEach(open => { open.Close(); ClosedForms++; });
                 form.Shown += (sender, e) =>
                 {
                     closer.Start();

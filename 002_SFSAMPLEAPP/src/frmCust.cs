@@ -76,7 +76,7 @@ namespace SF_SAMPLE_APP
 
         private void oR_BO1_Navigated(NavigatedEventArgs e)
         {
-            MessageBox.Show("Or_BO1.Navigated");
+            System.Diagnostics.Debug.WriteLine("Or_BO1.Navigated");
             // Reloads the item list for the newly selected order.
             listView2.Requery();
         }
